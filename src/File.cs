@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Resources;
 using System.Text;
@@ -19,10 +20,7 @@ namespace FileUtils {
 
 		public static void WriteBytes(string filename, byte[] data) {
 			StreamWriter writer = new StreamWriter(filename);
-			// Invalid UTF-8 bytes become replacement characters, so the file may differ from the
-			// input.
-			string inputString = System.Text.Encoding.UTF8.GetString(data, 0, data.Length);
-			writer.Write(inputString);
+			writer.BaseStream.Write(data, 0, data.Length);
 			writer.Close ();
 		}
 
@@ -53,22 +51,36 @@ namespace FileUtils {
 		}
 
 		public static void MoveFile(string filename, string destination) {
+			System.IO.File.Move(filename, destination);
 		}
 		
 		public void CreateFile (string filename, string fileContent)
 		{
+			Write(filename, fileContent);
 		}
 
 		public static string Encrypt(string input, string password) {
-			return input;
+			byte[] salt = RandomNumberGenerator.GetBytes(12);
+			byte[] plain = Encoding.UTF8.GetBytes(input);
+			byte[] data = new byte[28 + plain.Length];
+			salt.CopyTo(data, 0);
+			Cipher(password, salt).Encrypt(salt, plain, data.AsSpan(28), data.AsSpan(12, 16));
+			return Convert.ToBase64String(data);
 		}
 
 		public static string Decrypt(string input, string password) {
-			return input;
+			byte[] data = Convert.FromBase64String(input);
+			byte[] plain = new byte[data.Length - 28];
+			Cipher(password, data[..12]).Decrypt(data[..12], data[28..], data[12..28], plain);
+			return Encoding.UTF8.GetString(plain);
+		}
+
+		private static AesGcm Cipher(string password, byte[] salt) {
+			return new AesGcm(Rfc2898DeriveBytes.Pbkdf2(password, salt, 100000, HashAlgorithmName.SHA256, 32), 16);
 		}
 
 		public static string MD5Encrypt(string input) {
-			return input;
+			return Convert.ToHexStringLower(MD5.HashData(Encoding.UTF8.GetBytes(input)));
 		}
 	}
 
